@@ -72,9 +72,8 @@ public class SmenaRazreshenijaIgry : MonoBehaviour {
 
 
 	public IEnumerator Standart() {
-		// Reverts using the ResolutionW and ResolutionH prefs, but the label and saved game values
-		// come from the standard resolution object.
-		Screen.SetResolution(PlayerPrefs.GetInt("ResolutionW"), PlayerPrefs.GetInt("ResolutionH"), true);
+		// Reverts to the monitor's size recorded by the standard resolution object.
+		Screen.SetResolution(StandartResolution.GetComponent<SaveStandartResolution> ().StandartGameResolutionW, StandartResolution.GetComponent<SaveStandartResolution> ().StandartGameResolutionH, true);
 		ButtonR.GetComponent<UnityEngine.UI.Text>().text = StandartResolution.GetComponent<SaveStandartResolution> ().StandartGameResolutionW + "*" + StandartResolution.GetComponent<SaveStandartResolution> ().StandartGameResolutionH ;
 		TextResolution.GetComponent<Animator> ().SetBool("AnimAct", false);
 		yield return new WaitForSeconds (1f);

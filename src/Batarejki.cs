@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The flashlight's battery charge.
+/// </summary>
+public class Batarejki : MonoBehaviour {
+	public float Energy;
+}
