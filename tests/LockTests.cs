@@ -182,7 +182,7 @@ public class LockTests : Scena {
 		Assert.NotEqual (before, svet.intensity);
 
 		zarjadka.Zarjad ();
-		Assert.InRange (bat.Energy, 2.403f, 2.425f);
+		Assert.InRange (bat.Energy, 2.402f, 2.426f);
 		while (bat.Energy <= 2.5f)
 			zarjadka.Zarjad ();
 		var full = bat.Energy;

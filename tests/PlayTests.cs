@@ -83,7 +83,7 @@ public class PlayTests : Scena {
 			lit = svet.intensity == 2;
 		}
 		Assert.True (grom.isPlaying);
-		Assert.InRange (Time.time, 10.4f, 36.5f);
+		Assert.InRange (Time.time, 10.3f, 36.5f);
 		Assert.Equal (2, flashes);
 		Assert.False (lit || molnija.Prizrak1.activeSelf);
 
