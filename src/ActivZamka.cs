@@ -30,6 +30,9 @@ public class ActivZamka : MonoBehaviour {
 		} else if (OkoloDveri && open) {
 			transform.position = new Vector3 (x, y, z);
 			transform.rotation = Quaternion.Euler (new Vector3 (xx, yy, zz));
+			// The load removes the zones without their exits, so clear what those would.
+			Zamok = null;
+			OkoloDveri = false;
 			Application.LoadLevel (level);
 		}
 	}

@@ -90,6 +90,10 @@ public class LockTests : Scena {
 	[Fact]
 	public void ActionAtAnOpenDoorTakesThePlayerToItsLevel () {
 		Igrok ();
+		foreach (var kept in new[] { Player, GameController, BA.gameObject })
+			Add<DontDestroy> (kept);
+		var zone = Add<OtpravlenieDannyxOZamke> ();
+		(zone.Zamok, zone.ButtonExit) = (Obj (active: false), Add<ExitIzZamka> ().gameObject);
 		var closed = Add<DoorTrigger> ();
 		closed.level = 5;
 		var door = Add<TriggerInstrumenty> ();
@@ -102,12 +106,23 @@ public class LockTests : Scena {
 		Exit (closed);
 		Assert.Equal (0, Application.loadedLevel);
 
+		Enter (zone);
 		Enter (door);
 		BA.Act ();
 		Assert.Equal (6, Application.loadedLevel);
 		var p = Player.transform.position;
 		Assert.Equal ((4f, 0.9f, -2f), (p.x, p.y, p.z));
 		Assert.Equal (1, (Player.transform.rotation * new Vector3 (0, 0, 1)).x, 3);
+
+		// In the new level: a press away from any zone, then at a locked door, does nothing.
+		var locked = Add<DoorTrigger> ();
+		Frame ();
+		Player.transform.position = new Vector3 ();
+		BA.Act ();
+		Enter (locked);
+		BA.Act ();
+		Assert.True (locked.gameObject.activeInHierarchy && GameController.activeSelf);
+		Assert.Equal (0, Player.transform.position.x);
 	}
 
 	[Fact]
