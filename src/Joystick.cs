@@ -46,6 +46,9 @@ public class Joystick : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoint
 		_joystick.position = joyPiv;
 		_joystickBacking.position = joyPiv;
 		
+		mX = 0;
+		mY = 0;
+		
 		joyReturn = false;
 		
 	}
