@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 15, 16 and 17: the zones set the action button's flags, and its press acts on them.
+// The zones set the action button's flags, and its press acts on them.
 public class ActionTests : Scena {
 	[Fact]
 	public void TakingThingsSavesThemAndShowsTheirItems () {

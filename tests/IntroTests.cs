@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 10 to 12: the intro, the fades and what goes across a level load.
+// The intro, the fades and what goes across a level load.
 public class IntroTests : Scena {
 	[Fact]
 	public void IntroShowsTheCaptionsInTurnThenTheHouseThenSpawnsThePlayerInLevel3 () {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 14, 19, 20 and 22: the battery, keypad locks, doors, keys and the goblet.
+// The battery, keypad locks, doors, keys and the goblet.
 public class LockTests : Scena {
 	NazhatieKnopok Knopka (GameObject door) {
 		var k = Add<NazhatieKnopok> ();

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 1 to 4 and 6 to 9: the start menu and its settings.
+// The start menu and its settings.
 public class MenuTests : Scena {
 	static SaveOptions Optsii () {
 		var o = Add<SaveOptions> ();

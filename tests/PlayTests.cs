@@ -3,7 +3,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 13, 23 and 24: walking and looking, the inventory menu and the atmosphere.
+// Walking and looking, the inventory menu and the atmosphere.
 public class PlayTests : Scena {
 	static PointerEventData At (float x, float y) => new PointerEventData { position = new Vector2 (x, y) };
 

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Job 5: the resolution list, its header and the standard option.
+// The resolution list, its header and the standard option.
 public class ResolutionTests : Scena {
 	SmenaRazreshenijaIgry header;
 	SmenaRazreshenijaIgry[] B;

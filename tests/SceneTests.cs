@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 18 and 21: the scene set up from the saved keys, and the clock riddle.
+// The scene set up from the saved keys, and the clock riddle.
 public class SceneTests : Scena {
 	[Fact]
 	public void TheSceneStartsAsSaved () {
