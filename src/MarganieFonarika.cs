@@ -1,8 +1,10 @@
+using UnityEngine;
+
 /// <summary>
 /// Flashlight flicker: intensity and range are re-rolled every frame between the given bounds.
 /// </summary>
-public class MarganieFonarika : UnityEngine.MonoBehaviour {
-	public UnityEngine.Light Svet;
+public class MarganieFonarika : MonoBehaviour {
+	public Light Svet;
 	public float Ra;
 	public float Rx;
 	public float Ia;
@@ -10,13 +12,13 @@ public class MarganieFonarika : UnityEngine.MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	Svet = GetComponent<UnityEngine.Light>();
+	Svet = GetComponent<Light>();
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		Svet.intensity = UnityEngine.Random.Range (Ia, Ix);
-		Svet.range = UnityEngine.Random.Range (Ra, Rx);
+		Svet.intensity = Random.Range (Ia, Ix);
+		Svet.range = Random.Range (Ra, Rx);
 		
 	}
 }
